@@ -37,7 +37,7 @@ namespace DPackLib.Tests
         {
             string path = Path.Combine(this.dir, "1-Speed.dat");
             BinSerializer serializer = new BinSerializer();
-            serializer.SerializeData(new DataPackEventArgs { Message = "old", Data = 0.1 }, path);
+            serializer.SerializeData(new DataPackEventArgs { Message = "old", ReplyMessage = new string('x', 500) }, path);
             DataPackEventArgs data = new DataPackEventArgs
             {
                 Message = "kaqu",
