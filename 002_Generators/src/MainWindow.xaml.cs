@@ -67,6 +67,11 @@ namespace Generators
         private void CleanData()
         {
             // Removes every .dat file in RootDir on exit, not only the ones these panels wrote.
+            // With no RootDir there is nothing to remove.
+            if (!Directory.Exists(CommonConstants.RootDir))
+            {
+                return;
+            }
             IEnumerable<String> dataFiles = Directory.GetFiles(CommonConstants.RootDir).Where(x=>x.EndsWith(".dat"));
             foreach (string dataFile in dataFiles)
             {
