@@ -47,21 +47,21 @@ namespace Generators
         {
             // Counts existing panels whose name contains genType as a substring, so repeated adds
             // give "1-Speed", "2-Speed" and so on.
-            var compartaors = 1;
-            foreach (var child in this.GeneratopStack.Children)
+            var panelNumber = 1;
+            foreach (var child in this.GeneratorStack.Children)
             {
                 var gen = (GeneratorPanel) child;
                 if (gen!=null && gen.PanelName.Contains(genType))
                 {
-                    compartaors++;
+                    panelNumber++;
                 }
             }
             GeneratorPanel newPanel = new GeneratorPanel
             {
-                PanelName = compartaors + "-" + genType,
+                PanelName = panelNumber + "-" + genType,
                 Margin = new Thickness(0, 5, 0, 5)
             };
-            this.GeneratopStack.Children.Add(newPanel);
+            this.GeneratorStack.Children.Add(newPanel);
         }
 
         private void CleanData()
