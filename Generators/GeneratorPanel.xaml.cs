@@ -68,14 +68,14 @@ namespace Generators
 
         private void SendData()
         {
-            DPackLib.MockDataMaker mockData = new DPackLib.MockDataMaker();
-            DPackLib.DataPackEventArgs testData = mockData.CreateMockEvent(PanelName);
+            DPackLib.MockDataMaker mockDataMaker = new DPackLib.MockDataMaker();
+            DPackLib.DataPackEventArgs testData = mockDataMaker.CreateMockEvent(PanelName);
             this.MessageTxt.Text = testData.Message;
-            DPackLib.BinSerializer s = new DPackLib.BinSerializer();
+            DPackLib.BinSerializer serializer = new DPackLib.BinSerializer();
             // The file is named from the editable description box, so editing it redirects later
             // writes. The mock event still uses PanelName.
             string fileName = Path.Combine(DPackLib.CommonConstants.RootDir, this.DescriptionTxt.Text + ".dat");
-            s.SerializeData(testData, fileName);
+            serializer.SerializeData(testData, fileName);
         }
 
         private void Indicator_Tick(object sender, EventArgs e)
